@@ -59,6 +59,8 @@ namespace mobi2wordConverter
 		private System.Windows.Forms.ToolStripMenuItem addFolderToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem deleteToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem clearAllToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem moveUpToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem moveDownToolStripMenuItem;
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
 		private System.Windows.Forms.ToolStripMenuItem converterSelectToolStripMenuItem;
 		private System.Windows.Forms.DataGridViewTextBoxColumn Item;
@@ -105,6 +107,8 @@ namespace mobi2wordConverter
 			this.addFolderToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.deleteToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.clearAllToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.moveUpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.moveDownToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
 			this.converterSelectToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.panel1 = new mobi2wordConverter.Common.BackgroundPanel();
@@ -201,10 +205,12 @@ namespace mobi2wordConverter
 									this.addFolderToolStripMenuItem,
 									this.deleteToolStripMenuItem,
 									this.clearAllToolStripMenuItem,
+									this.moveUpToolStripMenuItem,
+									this.moveDownToolStripMenuItem,
 									this.toolStripSeparator1,
 									this.converterSelectToolStripMenuItem});
 			this.contextMenuStrip1.Name = "contextMenuStrip1";
-			this.contextMenuStrip1.Size = new System.Drawing.Size(175, 120);
+			this.contextMenuStrip1.Size = new System.Drawing.Size(175, 164);
 			// 
 			// addFileToolStripMenuItem
 			// 
@@ -233,6 +239,22 @@ namespace mobi2wordConverter
 			this.clearAllToolStripMenuItem.Size = new System.Drawing.Size(174, 22);
 			this.clearAllToolStripMenuItem.Text = "Clear All";
 			this.clearAllToolStripMenuItem.Click += new System.EventHandler(this.clearAllToolStripMenuItem_Click);
+			// 
+			// moveUpToolStripMenuItem
+			// 
+			this.moveUpToolStripMenuItem.Name = "moveUpToolStripMenuItem";
+			this.moveUpToolStripMenuItem.Size = new System.Drawing.Size(174, 22);
+			this.moveUpToolStripMenuItem.Tag = "moveup";
+			this.moveUpToolStripMenuItem.Text = "Move Up";
+			this.moveUpToolStripMenuItem.Click += new System.EventHandler(this.ToolStripMenuItem_Click);
+			// 
+			// moveDownToolStripMenuItem
+			// 
+			this.moveDownToolStripMenuItem.Name = "moveDownToolStripMenuItem";
+			this.moveDownToolStripMenuItem.Size = new System.Drawing.Size(174, 22);
+			this.moveDownToolStripMenuItem.Tag = "movedown";
+			this.moveDownToolStripMenuItem.Text = "Move Down";
+			this.moveDownToolStripMenuItem.Click += new System.EventHandler(this.ToolStripMenuItem_Click);
 			// 
 			// toolStripSeparator1
 			// 

@@ -480,7 +480,7 @@ namespace mobi2wordConverter
 			}else{
 				// Cancelling the dialog resets the target to the default Documents subfolder
 				// rather than keeping the earlier choice.
-				txt_target.Text=System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal)+@"\valmeVik\Mobi to Word Converter";
+				txt_target.Text=Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal),"valmeVik","Mobi to Word Converter");
 			}
 		}
 		#endregion
@@ -496,7 +496,7 @@ namespace mobi2wordConverter
 			// overwritten each time a file is added.
 			if(txt_target.Text.ToString()=="")
 			{
-				txt_target.Text=System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal)+@"\valmeVik\Mobi to Word Converter";
+				txt_target.Text=Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal),"valmeVik","Mobi to Word Converter");
 			}
 		}
 		#endregion
@@ -514,7 +514,7 @@ namespace mobi2wordConverter
 				DataRow dd=mainTable.Rows[rowid];
 				string path = dd[6].ToString();
 				// Strips the file name to get its folder: "C:\Books\a.mobi" becomes "C:\Books".
-				string temp = path.Replace("\\"+path.Substring(path.LastIndexOf("\\")+1),"");
+				string temp = Path.GetDirectoryName(path);
 				return temp;
 			}else{
 				return txt_target.Text.ToString();
@@ -538,7 +538,7 @@ namespace mobi2wordConverter
 					{
 						DataRow dd=mainTable.Rows[int.Parse(temp[i])];
 						string path = dd[6].ToString();
-						string target = path.Replace("\\"+path.Substring(path.LastIndexOf("\\")+1),"");
+						string target = Path.GetDirectoryName(path);
 						System.Diagnostics.Process.Start(target);
 						open=1;
 					}
@@ -569,7 +569,7 @@ namespace mobi2wordConverter
 		private void OpenLogFile()
 		{
 			// Logs live in a Log folder next to the executable, created if missing.
-			string path=Application.StartupPath+@"\Log";
+			string path=Path.Combine(Application.StartupPath,"Log");
 			if(!Directory.Exists(path))
 			{
 				Directory.CreateDirectory(path);

@@ -1,0 +1,79 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace mobi2wordConverter
+{
+	/// <summary>
+	/// Proxy on or off, host and port, saved beside the trial record for the update check.
+	/// </summary>
+	public partial class SetProxy : Form
+	{
+		private static string SettingsFile
+		{
+			get { return Path.Combine(mobi2wordConverter.Common.RegisterInfo.DataFolder,"proxy.ini"); }
+		}
+		
+		public SetProxy()
+		{
+			InitializeComponent();
+			this.Text="Set Proxy";
+			Dictionary<string,string> settings=ReadSettings();
+			checkBox_on.Checked=settings["on"]=="1";
+			txt_host.Text=settings["host"];
+			txt_port.Text=settings["port"];
+		}
+		
+		#region 保存
+		private void btn_ok_Click(object sender, EventArgs e)
+		{
+			int port;
+			if((checkBox_on.Checked || txt_port.Text.Trim()!="") && (!int.TryParse(txt_port.Text.Trim(),out port) || port<1 || port>65535))
+			{
+				MessageBox.Show("The port must be a number from 1 to 65535!",this.Text);
+				return;
+			}
+			Directory.CreateDirectory(mobi2wordConverter.Common.RegisterInfo.DataFolder);
+			File.WriteAllLines(SettingsFile,new string[]{"on="+(checkBox_on.Checked ? "1" : "0"),"host="+txt_host.Text.Trim(),"port="+txt_port.Text.Trim()});
+			this.DialogResult=DialogResult.OK;
+			this.Close();
+		}
+		#endregion
+		#region 代理
+		/// <summary>
+		/// The saved proxy when one is on, else null.
+		/// </summary>
+		public static IWebProxy GetProxy()
+		{
+			Dictionary<string,string> settings=ReadSettings();
+			int port;
+			if(settings["on"]!="1" || settings["host"]=="" || !int.TryParse(settings["port"],out port))
+			{
+				return null;
+			}
+			return new WebProxy(settings["host"],port);
+		}
+		private static Dictionary<string,string> ReadSettings()
+		{
+			Dictionary<string,string> settings=new Dictionary<string,string>();
+			settings["on"]="0";
+			settings["host"]="";
+			settings["port"]="";
+			if(File.Exists(SettingsFile))
+			{
+				foreach(string line in File.ReadAllLines(SettingsFile))
+				{
+					int split=line.IndexOf('=');
+					if(split>0)
+					{
+						settings[line.Substring(0,split)]=line.Substring(split+1);
+					}
+				}
+			}
+			return settings;
+		}
+		#endregion
+	}
+}
