@@ -539,7 +539,7 @@ namespace mobi2wordConverter
 						DataRow dd=mainTable.Rows[int.Parse(temp[i])];
 						string path = dd[6].ToString();
 						string target = Path.GetDirectoryName(path);
-						System.Diagnostics.Process.Start(target);
+						mc.OpenNewWebBroswer(target);
 						open=1;
 					}
 				}
@@ -557,7 +557,7 @@ namespace mobi2wordConverter
 						// A custom target folder is created the first time it is opened.
 						Directory.CreateDirectory(target_temp);
 					}
-					System.Diagnostics.Process.Start(target_temp);
+					mc.OpenNewWebBroswer(target_temp);
 				}
 			}
 		}
@@ -574,7 +574,7 @@ namespace mobi2wordConverter
 			{
 				Directory.CreateDirectory(path);
 			}
-			System.Diagnostics.Process.Start(path);	
+			mc.OpenNewWebBroswer(path);
 		}
 		#endregion
 		#region 转换按钮在空闲和停止状态互相转换

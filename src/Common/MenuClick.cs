@@ -10,9 +10,19 @@ namespace mobi2wordConverter.Common
 	public class MenuClick
 	{
 		#region 打开网页
+		/// <summary>
+		/// Opens an address or a folder with the desktop's default program.
+		/// </summary>
 		public void OpenNewWebBroswer(string url)
 		{
-			Process.Start(url);
+			// Mono's shell execute on Linux finds xdg-open but never starts it, so it is started
+			// directly there.
+			if(Environment.OSVersion.Platform==PlatformID.Unix)
+			{
+				Process.Start(new ProcessStartInfo("xdg-open","\""+url+"\""){UseShellExecute=false});
+			}else{
+				Process.Start(url);
+			}
 		}
 		#endregion
 		#region 打开新窗口
