@@ -53,7 +53,28 @@ namespace mobi2wordConverter
 			{
 				return null;
 			}
-			return new WebProxy(settings["host"],port);
+			return new SavedProxy(new Uri("http://"+settings["host"]+":"+port));
+		}
+		/// <summary>
+		/// Sends every request through the saved proxy. WebProxy would let addresses on this
+		/// machine, such as the update address, bypass it.
+		/// </summary>
+		private class SavedProxy : IWebProxy
+		{
+			private Uri address;
+			public SavedProxy(Uri address)
+			{
+				this.address=address;
+			}
+			public ICredentials Credentials { get; set; }
+			public Uri GetProxy(Uri destination)
+			{
+				return address;
+			}
+			public bool IsBypassed(Uri host)
+			{
+				return false;
+			}
 		}
 		private static Dictionary<string,string> ReadSettings()
 		{

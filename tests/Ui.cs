@@ -74,7 +74,9 @@ public sealed class Ui : IDisposable
 			{
 				if (f == Form || !f.Visible || !handled.Add(f)) continue;
 				Seen.Add(Text(f));
-				if (Answer != null) Answer(f); else if (Button(f, "OK") != null) Press(f, "OK");
+				// Answered from the message loop, so that a dialog it opens is answered in turn.
+				Action<Form> answer = Answer;
+				f.BeginInvoke((Action)(() => { if (answer != null) answer(f); else if (Button(f, "OK") != null) Press(f, "OK"); }));
 			}
 		};
 		timer.Start();
