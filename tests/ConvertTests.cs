@@ -53,7 +53,7 @@ public class ConvertTests
 			ui.Do(() =>
 			{
 				ui.Get<ToolStripMenuItem>("converterSelectToolStripMenuItem").PerformClick();
-				ui.Wait(() => !ui.Get<Thread>("convertSelect").IsAlive);
+				ui.Wait(() => ui.Done("convertSelect"));
 			});
 			string folder = Path.Combine(ui.Dir, "books");
 			Assert.Equal(new[] { "a.docx", "renamed.docx" }, Directory.GetFiles(folder, "*.docx").Select(Path.GetFileName).OrderBy(n => n));

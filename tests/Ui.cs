@@ -185,7 +185,13 @@ public sealed class Ui : IDisposable
 	/// <summary>Clicks Start (or Stop) and waits until the run ends.</summary>
 	public void StartAndWait()
 	{
-		Do(() => { Click("pb_start"); Wait(() => Get<Thread>("t") == null || !Get<Thread>("t").IsAlive); });
+		Do(() => { Click("pb_start"); Wait(() => Done("t")); });
+	}
+
+	/// <summary>Whether that worker thread, and the progress poller, have ended.</summary>
+	public bool Done(string thread)
+	{
+		return new[] { thread, "readStatus" }.All(name => Get<Thread>(name) == null || !Get<Thread>(name).IsAlive);
 	}
 
 	/// <summary>Pumps messages until done or 30 s.</summary>
@@ -196,7 +202,7 @@ public sealed class Ui : IDisposable
 		{
 			if (watch.Elapsed.TotalSeconds > 30) throw new TimeoutException();
 			Application.DoEvents();
-			Thread.Sleep(10);
+			Thread.Sleep(50);
 		}
 	}
 

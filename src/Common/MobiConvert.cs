@@ -6,6 +6,7 @@ using System.Net;
 using System.Security;
 using System.Text;
 using System.Text.RegularExpressions;
+using System.Threading;
 using mobi2wordConverter.Common;
 
 namespace mobi2word.Common
@@ -26,6 +27,10 @@ namespace mobi2word.Common
 		
 		private const string wordNamespace="http://schemas.openxmlformats.org/wordprocessingml/2006/main";
 		private volatile int status;
+		/// <summary>
+		/// Set when the poller has read the final 100.
+		/// </summary>
+		private ManualResetEvent finalRead=new ManualResetEvent(false);
 		
 		/// <summary>
 		/// The .mobi to convert.
@@ -50,7 +55,12 @@ namespace mobi2word.Common
 		}
 		public int Readstatus()
 		{
-			return status;
+			int current=status;
+			if(current==100)
+			{
+				finalRead.Set();
+			}
+			return current;
 		}
 		
 		#region 转换 StartConvert(int rowIndex)
@@ -94,6 +104,9 @@ namespace mobi2word.Common
 			// The trial counts every file converted, whichever way the run started.
 			new RegisterInfo().AddUsedtimes();
 			status=100;
+			// The poller writes the row's 100 when it reads it; wait for that read (a second at
+			// most), so the caller does not move on to the next row first.
+			finalRead.WaitOne(1000);
 			return 1;
 		}
 		private int Fail(int code)
