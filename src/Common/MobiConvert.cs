@@ -28,9 +28,10 @@ namespace mobi2word.Common
 		private const string wordNamespace="http://schemas.openxmlformats.org/wordprocessingml/2006/main";
 		private volatile int status;
 		/// <summary>
-		/// Set when the poller has read the final 100.
+		/// Set when the poller has read the final 100; the poller is the thread that read it.
 		/// </summary>
 		private ManualResetEvent finalRead=new ManualResetEvent(false);
+		private Thread poller;
 		
 		/// <summary>
 		/// The .mobi to convert.
@@ -56,8 +57,9 @@ namespace mobi2word.Common
 		public int Readstatus()
 		{
 			int current=status;
-			if(current==100)
+			if(current==100 && poller==null)
 			{
+				poller=Thread.CurrentThread;
 				finalRead.Set();
 			}
 			return current;
@@ -104,9 +106,12 @@ namespace mobi2word.Common
 			// The trial counts every file converted, whichever way the run started.
 			new RegisterInfo().AddUsedtimes();
 			status=100;
-			// The poller writes the row's 100 when it reads it; wait for that read (a second at
-			// most), so the caller does not move on to the next row first.
-			finalRead.WaitOne(1000);
+			// The poller writes the row's 100 after reading it, then ends. Wait for that (a second
+			// at most), so the caller neither writes the row at the same time nor moves on first.
+			if(finalRead.WaitOne(1000) && poller!=Thread.CurrentThread)
+			{
+				poller.Join(1000);
+			}
 			return 1;
 		}
 		private int Fail(int code)
