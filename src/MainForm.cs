@@ -1304,6 +1304,12 @@ namespace mobi2wordConverter
 						contextMenuStrip1.Show(Control.MousePosition.X, Control.MousePosition.Y);
 					}
 				}else{
+					// Mono selects the row under a right-click before this event, so the
+					// right-clicked row is remembered here as well.
+					if (e.RowIndex>=0)
+					{
+						currentSelectRow=e.RowIndex;
+					}
 					contextMenuStrip1.Show(Control.MousePosition.X, Control.MousePosition.Y);
 				}
 			}else{

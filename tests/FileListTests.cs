@@ -124,6 +124,11 @@ public class FileListTests
 			Assert.Equal(new[] { "1", "2", "3" }, ui.Column(0));
 			ui.Menu("movedown");
 			Assert.Equal(new[] { "b.mobi", "c.mobi", "a.mobi" }, ui.Column(1));
+			// A right-click on a row while others are selected moves the right-clicked row.
+			ui.Select(0);
+			ui.RightClick(2);
+			ui.Menu("moveup");
+			Assert.Equal(new[] { "b.mobi", "a.mobi", "c.mobi" }, ui.Column(1));
 		});
 	}
 }
