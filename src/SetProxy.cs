@@ -20,7 +20,7 @@ namespace mobi2wordConverter
 		{
 			InitializeComponent();
 			this.Text="Set Proxy";
-			Dictionary<string,string> settings=ReadSettings();
+			Dictionary<string,string> settings=mobi2wordConverter.Common.RegisterInfo.ReadSettings(SettingsFile,"on","host","port");
 			checkBox_on.Checked=settings["on"]=="1";
 			txt_host.Text=settings["host"];
 			txt_port.Text=settings["port"];
@@ -47,7 +47,7 @@ namespace mobi2wordConverter
 		/// </summary>
 		public static IWebProxy GetProxy()
 		{
-			Dictionary<string,string> settings=ReadSettings();
+			Dictionary<string,string> settings=mobi2wordConverter.Common.RegisterInfo.ReadSettings(SettingsFile,"on","host","port");
 			int port;
 			if(settings["on"]!="1" || settings["host"]=="" || !int.TryParse(settings["port"],out port))
 			{
@@ -75,25 +75,6 @@ namespace mobi2wordConverter
 			{
 				return false;
 			}
-		}
-		private static Dictionary<string,string> ReadSettings()
-		{
-			Dictionary<string,string> settings=new Dictionary<string,string>();
-			settings["on"]="0";
-			settings["host"]="";
-			settings["port"]="";
-			if(File.Exists(SettingsFile))
-			{
-				foreach(string line in File.ReadAllLines(SettingsFile))
-				{
-					int split=line.IndexOf('=');
-					if(split>0)
-					{
-						settings[line.Substring(0,split)]=line.Substring(split+1);
-					}
-				}
-			}
-			return settings;
 		}
 		#endregion
 	}

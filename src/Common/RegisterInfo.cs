@@ -135,22 +135,33 @@ namespace mobi2wordConverter.Common
 		private Dictionary<string,string> ReadRecord()
 		{
 			set_fnmobi2word_createfile();
-			Dictionary<string,string> record=new Dictionary<string,string>();
-			record["count"]="";
-			record["name"]="";
-			record["code"]="";
 			lock(locker)
 			{
-				foreach(string line in File.ReadAllLines(RecordFile))
+				return ReadSettings(RecordFile,"count","name","code");
+			}
+		}
+		/// <summary>
+		/// Reads a file of key=value lines; a key the file lacks reads as "".
+		/// </summary>
+		public static Dictionary<string,string> ReadSettings(string file,params string[] keys)
+		{
+			Dictionary<string,string> settings=new Dictionary<string,string>();
+			foreach(string key in keys)
+			{
+				settings[key]="";
+			}
+			if(File.Exists(file))
+			{
+				foreach(string line in File.ReadAllLines(file))
 				{
 					int split=line.IndexOf('=');
 					if(split>0)
 					{
-						record[line.Substring(0,split)]=line.Substring(split+1);
+						settings[line.Substring(0,split)]=line.Substring(split+1);
 					}
 				}
 			}
-			return record;
+			return settings;
 		}
 		private void WriteRecord(Dictionary<string,string> record)
 		{
