@@ -78,7 +78,7 @@ namespace mobi2word.Common
 			{
 				data=File.ReadAllBytes(FilePath);
 			}catch(Exception e){
-				if(e is IOException || e is UnauthorizedAccessException || e is ArgumentException || e is NotSupportedException)
+				if(IsFileError(e))
 				{
 					return Fail(errorRead);
 				}
@@ -97,7 +97,7 @@ namespace mobi2word.Common
 			{
 				WriteDocx(document);
 			}catch(Exception e){
-				if(e is IOException || e is UnauthorizedAccessException || e is ArgumentException || e is NotSupportedException)
+				if(IsFileError(e))
 				{
 					return Fail(errorWrite);
 				}
@@ -118,6 +118,13 @@ namespace mobi2word.Common
 		{
 			ErrorCode=code;
 			return 0;
+		}
+		/// <summary>
+		/// The errors a missing, locked or badly named file or folder gives.
+		/// </summary>
+		private static bool IsFileError(Exception e)
+		{
+			return e is IOException || e is UnauthorizedAccessException || e is ArgumentException || e is NotSupportedException;
 		}
 		#endregion
 		#region 读取MOBI文本
