@@ -1061,6 +1061,7 @@ namespace mobi2wordConverter
 				dataGridView1.DataSource=mainTable;
 			}
 			dataGridView1.ClearSelection();
+			currentSelectRow=-1;
 		}
 		#endregion
 		
@@ -1110,6 +1111,7 @@ namespace mobi2wordConverter
 				// again.
 				mainTable.Clear();
 				rowIndex=0;
+				currentSelectRow=-1;
 				panel_main.Visible=false;
 				dataGridView1.DataSource=mainTable;
 			}

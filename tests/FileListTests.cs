@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -71,12 +72,25 @@ public class FileListTests
 			ui.Do(() => ui.Menu("delete"));
 			Assert.Equal(new[] { "b.mobi", "d.mobi", "e.mobi" }, ui.Column(1));
 			Assert.Equal(new[] { "1", "2", "3" }, ui.Column(0));
+			// The Delete key goes through the grid, which raises KeyDown and then acts on the key.
+			DataGridView grid = ui.Get<DataGridView>("dataGridView1");
+			MethodInfo keyDown = typeof(DataGridView).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance);
 			ui.Select(2);
-			ui.Do(() => ui.Call("dataGridView1_KeyDown", ui.Form, new KeyEventArgs(Keys.Delete)));
+			ui.Answer = f => Ui.Press(f, "Cancel");
+			ui.Do(() => keyDown.Invoke(grid, new object[] { new KeyEventArgs(Keys.Delete) }));
+			Assert.Equal(new[] { "b.mobi", "d.mobi", "e.mobi" }, ui.Column(1));
+			ui.Answer = null;
+			ui.Select(2);
+			ui.Do(() => keyDown.Invoke(grid, new object[] { new KeyEventArgs(Keys.Delete) }));
+			Assert.Equal(new[] { "b.mobi", "d.mobi" }, ui.Column(1));
 			ui.RightClick(0);
 			ui.Do(() => ui.Get<ToolStripMenuItem>("deleteToolStripMenuItem").PerformClick());
 			Assert.Equal(new[] { "d.mobi" }, ui.Column(1));
 			Assert.Equal(new[] { "1" }, ui.Column(0));
+			// The right-clicked row is gone, so nothing is chosen any more.
+			ui.Do(() => ui.Menu("delete"));
+			Assert.Equal("Delete failed! No file selected!", ui.Seen.Last());
+			Assert.Equal(new[] { "d.mobi" }, ui.Column(1));
 		});
 	}
 
@@ -89,10 +103,13 @@ public class FileListTests
 			ui.Answer = f => Ui.Press(f, "Cancel");
 			ui.Do(() => ui.Menu("clearall"));
 			Assert.Equal(2, ui.Column(1).Length);
+			ui.RightClick(1);
 			ui.Answer = null;
 			ui.Do(() => ui.Click("pb_clearall"));
 			Assert.Empty(ui.Column(1));
 			Assert.False(ui.Get<Panel>("panel_main").Visible);
+			ui.Do(() => ui.Menu("delete"));
+			Assert.Equal("Delete failed! No file selected!", ui.Seen.Last());
 		});
 	}
 
