@@ -34,8 +34,9 @@ public class ConvertTests
 				ui.Click("pb_start");
 				ui.Wait(() => "stop".Equals(ui.Get<PictureBox>("pb_start").Tag));
 				ui.Click("pb_start");
+				// Abort only asks the thread to end; it must do so before another file is written.
+				ui.Wait(() => !ui.Get<Thread>("t").IsAlive);
 			});
-			Assert.False(ui.Get<Thread>("t").IsAlive);
 			Assert.Equal("restart", ui.Get<PictureBox>("pb_start").Tag);
 			Assert.True(ui.Get<PictureBox>("pb_addfile").Enabled);
 			Assert.False(File.Exists(Path.Combine(ui.Dir, "books", "c.docx")));
