@@ -326,7 +326,8 @@ namespace mobi2wordConverter
 			ChangeStartToStop();
 			ChangeAllControlEnable();
 			// An empty selection string falls back to the row remembered by the last right-click.
-			if(currentSelectRows=="")
+			// With neither, the loop below finds no row and nothing is converted.
+			if(currentSelectRows=="" && currentSelectRow!=-1)
 			{
 				dr=mainTable.Rows[currentSelectRow];
 				converting(currentSelectRow);
@@ -955,7 +956,7 @@ namespace mobi2wordConverter
 				// change nothing.
 				if(currentSelectRow!=0)
 				{
-					// Only columns 1 to 5 are exchanged with the neighbour; column 0 keeps the
+					// Columns 1 to 6 are exchanged with the neighbour; column 0 keeps the
 					// position number.
 					DataRow d= mainTable.Rows[currentSelectRow-1];
 					string txt_dName=d[1].ToString();
@@ -963,16 +964,19 @@ namespace mobi2wordConverter
 					string txt_dOT=d[3].ToString();
 					string txt_dON=d[4].ToString();
 					string txt_dS=d[5].ToString();
+					string txt_dFP=d[6].ToString();
 					d[1]=dr[1];
 					d[2]=dr[2];
 					d[3]=dr[3];
 					d[4]=dr[4];
 					d[5]=dr[5];
+					d[6]=dr[6];
 					dr[1]=txt_dName;
 					dr[2]=txt_dSize;
 					dr[3]=txt_dOT;
 					dr[4]=txt_dON;
 					dr[5]=txt_dS;
+					dr[6]=txt_dFP;
 				}
 			}
 			
@@ -991,16 +995,19 @@ namespace mobi2wordConverter
 					string txt_dOT=d[3].ToString();
 					string txt_dON=d[4].ToString();
 					string txt_dS=d[5].ToString();
+					string txt_dFP=d[6].ToString();
 					d[1]=dr[1];
 					d[2]=dr[2];
 					d[3]=dr[3];
 					d[4]=dr[4];
 					d[5]=dr[5];
+					d[6]=dr[6];
 					dr[1]=txt_dName;
 					dr[2]=txt_dSize;
 					dr[3]=txt_dOT;
 					dr[4]=txt_dON;
 					dr[5]=txt_dS;
+					dr[6]=txt_dFP;
 				}
 			}
 		}
@@ -1078,9 +1085,10 @@ namespace mobi2wordConverter
 				                   productName,MessageBoxButtons.OKCancel)==DialogResult.OK)
 				{
 					
-					// Walking the list from its end with j subtracted assumes the string lists
-					// indices in descending order, so rows are removed in ascending order. With
-					// "3;1;", row 1 goes first, then 3-1=2, the old row 3.
+					// The indices are sorted in descending order, so walking the list from its
+					// end with j subtracted removes rows in ascending order. With "3;1;", row 1
+					// goes first, then 3-1=2, the old row 3.
+					SortBySizeDesc();
 					string [] array= currentSelectRows.Split (new char[]{';'});
 					int i = array.Length-1;
 					int j=0;

@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -50,13 +51,19 @@ public class ConvertTests
 		{
 			ui.Add("a.mobi", "b.mobi", "c.mobi");
 			ui.Get<DataGridView>("dataGridView1").Rows[2].Cells[4].Value = "renamed";
-			ui.Select(0, 2);
-			ui.Do(() =>
+			Action convertSelected = () => ui.Do(() =>
 			{
 				ui.Get<ToolStripMenuItem>("converterSelectToolStripMenuItem").PerformClick();
 				ui.Wait(() => ui.Done("convertSelect"));
 			});
 			string folder = Path.Combine(ui.Dir, "books");
+			// With no row selected or right-clicked, nothing is converted.
+			ui.Select();
+			convertSelected();
+			Assert.Empty(Directory.GetFiles(folder, "*.docx"));
+			Assert.True(ui.Get<PictureBox>("pb_addfile").Enabled);
+			ui.Select(0, 2);
+			convertSelected();
 			Assert.Equal(new[] { "a.docx", "renamed.docx" }, Directory.GetFiles(folder, "*.docx").Select(Path.GetFileName).OrderBy(n => n));
 			Assert.Equal(new[] { "100", "0", "100" }, ui.Column(5));
 		});

@@ -68,7 +68,8 @@ public class FileListTests
 			ui.Do(() => ui.Menu("delete"));
 			Assert.Equal("Delete failed! No file selected!", ui.Seen.Last());
 			ui.Add("a.mobi", "b.mobi", "c.mobi", "d.mobi", "e.mobi");
-			ui.Select(0, 2);
+			// Selected from the bottom up, the grid lists the rows in ascending order.
+			ui.Select(2, 0);
 			ui.Do(() => ui.Menu("delete"));
 			Assert.Equal(new[] { "b.mobi", "d.mobi", "e.mobi" }, ui.Column(1));
 			Assert.Equal(new[] { "1", "2", "3" }, ui.Column(0));
@@ -83,14 +84,14 @@ public class FileListTests
 			ui.Select(2);
 			ui.Do(() => keyDown.Invoke(grid, new object[] { new KeyEventArgs(Keys.Delete) }));
 			Assert.Equal(new[] { "b.mobi", "d.mobi" }, ui.Column(1));
-			ui.RightClick(0);
+			ui.RightClick(1);
 			ui.Do(() => ui.Get<ToolStripMenuItem>("deleteToolStripMenuItem").PerformClick());
-			Assert.Equal(new[] { "d.mobi" }, ui.Column(1));
+			Assert.Equal(new[] { "b.mobi" }, ui.Column(1));
 			Assert.Equal(new[] { "1" }, ui.Column(0));
-			// The right-clicked row is gone, so nothing is chosen any more.
+			// The right-clicked last row is gone, so nothing is chosen any more.
 			ui.Do(() => ui.Menu("delete"));
 			Assert.Equal("Delete failed! No file selected!", ui.Seen.Last());
-			Assert.Equal(new[] { "d.mobi" }, ui.Column(1));
+			Assert.Equal(new[] { "b.mobi" }, ui.Column(1));
 		});
 	}
 
@@ -139,8 +140,11 @@ public class FileListTests
 			ui.Menu("moveup");
 			Assert.Equal(new[] { "b.mobi", "a.mobi", "c.mobi" }, ui.Column(1));
 			Assert.Equal(new[] { "1", "2", "3" }, ui.Column(0));
+			// The full path, which is converted, moves with the name.
+			Assert.Equal(new[] { "b.mobi", "a.mobi", "c.mobi" }, ui.Column(6).Select(Path.GetFileName));
 			ui.Menu("movedown");
 			Assert.Equal(new[] { "b.mobi", "c.mobi", "a.mobi" }, ui.Column(1));
+			Assert.Equal(new[] { "b.mobi", "c.mobi", "a.mobi" }, ui.Column(6).Select(Path.GetFileName));
 			// A right-click on a row while others are selected moves the right-clicked row.
 			ui.Select(0);
 			ui.RightClick(2);
