@@ -260,11 +260,12 @@ namespace mobi2wordConverter
 			convert.DocxPath=GetLastPath(selectedRowIndex);
 			convert.DocxName=mainTable.Rows[selectedRowIndex][4].ToString()+".docx";
 			//读取进度
-			readStatus=new Thread(new System.Threading.ParameterizedThreadStart(ReadStatus));//Thread实例
-			if (readStatus.IsAlive)//如果当前调用此线程对象的线程处于活动状态
+			// The previous file's status thread is stopped before the new one replaces it.
+			if (readStatus!=null && readStatus.IsAlive)//如果当前调用此线程对象的线程处于活动状态
 			{
 				readStatus.Abort();//终止线程
 			}
+			readStatus=new Thread(new System.Threading.ParameterizedThreadStart(ReadStatus));//Thread实例
 			readStatus.Start(convert);
 
 			int isSuccess=convert.StartConvert(selectedRowIndex);
@@ -1207,6 +1208,10 @@ namespace mobi2wordConverter
 					readStatus.Resume();
 				} 
 				readStatus.Abort();//终止线程
+			}
+			if (convertSelect!=null)
+			{
+				convertSelect.Abort();
 			}
 			base.Dispose(); 
 		}
