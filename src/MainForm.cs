@@ -750,7 +750,7 @@ namespace mobi2wordConverter
 		/// "3;1;0;;", where the extra empty entry comes from the trailing ';' and is skipped by
 		/// every reader.
 		/// </summary>
-		private void SortBySizeDesc()
+		private void SortSelectedRowsDesc()
 		{
 			string [] array= currentSelectRows.Split (new char[]{';'});
 			string temp_array="";
@@ -936,7 +936,7 @@ namespace mobi2wordConverter
 					}
 				}	
 			}
-			SortBySizeDesc();
+			SortSelectedRowsDesc();
 		}
 		#endregion
 		#region 所有文件上下移动
@@ -1089,7 +1089,7 @@ namespace mobi2wordConverter
 					// The indices are sorted in descending order, so walking the list from its
 					// end with j subtracted removes rows in ascending order. With "3;1;", row 1
 					// goes first, then 3-1=2, the old row 3.
-					SortBySizeDesc();
+					SortSelectedRowsDesc();
 					string [] array= currentSelectRows.Split (new char[]{';'});
 					int i = array.Length-1;
 					int j=0;
