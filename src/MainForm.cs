@@ -739,10 +739,10 @@ namespace mobi2wordConverter
 			// Builds the selected row indices as "2;0;5;" in the grid's SelectedRows order, with a
 			// trailing ';'. An empty string means no row is selected.
 			currentSelectRows="";
-			DataGridViewSelectedRowCollection dataGridViewSelectedRowCollection= dataGridView1.SelectedRows;
-			for(int i=0;i<dataGridViewSelectedRowCollection.Count;i++)
+			DataGridViewSelectedRowCollection selectedRows= dataGridView1.SelectedRows;
+			for(int i=0;i<selectedRows.Count;i++)
 			{
-				currentSelectRows=currentSelectRows+ dataGridViewSelectedRowCollection[i].Index.ToString()+";";
+				currentSelectRows=currentSelectRows+ selectedRows[i].Index.ToString()+";";
 			}
 		}
 		/// <summary>
