@@ -22,7 +22,7 @@ namespace mobi2wordConverter
 			Version current=mobi2wordConverter.Common.VersionInfo.Version;
 			try
 			{
-				HttpWebRequest request=(HttpWebRequest)WebRequest.Create(new mobi2wordConverter.Common.UrlConfig().GetValue("update"));
+				WebRequest request=WebRequest.Create(new mobi2wordConverter.Common.UrlConfig().GetValue("update"));
 				request.Timeout=10000;
 				// Through the proxy that Set Proxy saved when one is on; direct otherwise.
 				request.Proxy=SetProxy.GetProxy();

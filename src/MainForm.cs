@@ -496,7 +496,7 @@ namespace mobi2wordConverter
 			}	
 			// The text box is filled only while empty, so a folder already chosen is not
 			// overwritten each time a file is added.
-			if(txt_target.Text.ToString()=="")
+			if(txt_target.Text=="")
 			{
 				txt_target.Text=Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal),"valmeVik","Mobi to Word Converter");
 			}
@@ -516,10 +516,9 @@ namespace mobi2wordConverter
 				DataRow dd=mainTable.Rows[rowid];
 				string path = dd[6].ToString();
 				// Strips the file name to get its folder: "C:\Books\a.mobi" becomes "C:\Books".
-				string temp = Path.GetDirectoryName(path);
-				return temp;
+				return Path.GetDirectoryName(path);
 			}else{
-				return txt_target.Text.ToString();
+				return txt_target.Text;
 			}
 		}
 		#endregion
@@ -551,7 +550,7 @@ namespace mobi2wordConverter
 					return;
 				}
 			}else if(radioButton2.Checked==true){
-				string target_temp=txt_target.Text.ToString();
+				string target_temp=txt_target.Text;
 				if(target_temp!="")
 				{
 					if(!Directory.Exists(target_temp))
@@ -773,7 +772,7 @@ namespace mobi2wordConverter
 				}
 				temp_array=temp_array+array[i]+";";
 			}
-			currentSelectRows=temp_array.ToString();
+			currentSelectRows=temp_array;
 		}
 		/// <summary>
 		/// Matches whole ';'-separated tokens, so "1" is not found in "10;11;".
@@ -880,13 +879,13 @@ namespace mobi2wordConverter
 							if(int.Parse(temp[i]) !=0)
 							{
 								//选中部分如 1和2
-								tempAll=tempAll.Replace(";"+temp[i].ToString()+";",";");
+								tempAll=tempAll.Replace(";"+temp[i]+";",";");
 							}else{
 								// Index 0 has no ';' before it in tempAll, so the ";0;" replace
 								// used for other rows cannot match. Removing the first "0" instead
 								// turns "0;1;2;" into ";1;2;", and the leading empty entry is
 								// skipped later.
-								MatchCollection matched = Regex.Matches(tempAll, temp[i].ToString(), RegexOptions.ExplicitCapture);
+								MatchCollection matched = Regex.Matches(tempAll, temp[i], RegexOptions.ExplicitCapture);
 								Match m = matched[0];
 								tempAll = new Regex(m.Value).Replace(tempAll, "", 1, m.Index);
 							}
@@ -1227,7 +1226,7 @@ namespace mobi2wordConverter
 				//得到文件路径，e.Data是DataObject类实例,e.Data.GetData（） 方法获得拖拽数据。返回值是一个对象类型 (此处为文件路径数组)
 				for (int i=(temp.Length)-1;i>=0;i--)
 				{
-					string tpath=((Array)e.Data.GetData(DataFormats.FileDrop)).GetValue(i).ToString();
+					string tpath=temp.GetValue(i).ToString();
 
 					//判断是否为文件夹
 					if(Directory.Exists(tpath))
